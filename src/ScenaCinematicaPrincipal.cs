@@ -1,0 +1,44 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class ScenaCinematicaPrincipal : MonoBehaviour
+{
+    public Transform pantallaCargando;
+    private void Start()                                                                // se inicializa el metodo de espera
+    {
+        StartCoroutine(espera());
+        pantallaCargando.gameObject.SetActive(false);                                   //la capa de carga tiene un metodo de saltar la cienamtica, pero tambien esta desactivada desde el principio para que no se vea cuando inicia la escena
+    }
+    public void saltarCinematica()                                                      //metodo que llama la capa de carga boton saltear cienmatica
+    {
+        StartCoroutine(cargarSiguienteScena());
+        pantallaCargando.gameObject.SetActive(true);                                    //se muestra la pantalla de carga cuando inicia el metodo carga la siguiente escena
+    }
+    IEnumerator espera()                                                                // metodo de espera tarda 34 segundos
+    {
+        yield return new WaitForSeconds(34);
+        StartCoroutine(cargarSiguienteScena());                                          //envia a carga siguiente escena
+        pantallaCargando.gameObject.SetActive(true);                                    //se muestra la pantalla de carga cuando inicia el metodo carga la siguiente escena
+    }
+
+    IEnumerator cargarSiguienteScena()                                                  //buscar siguiente escena y la guarda en ao                                    
+    {
+        yield return null;
+        AsyncOperation ao = SceneManager.LoadSceneAsync("Juego3dPatio");
+
+        ao.allowSceneActivation = false;
+        while (!ao.isDone)
+        {
+            float progress = Mathf.Clamp01(ao.progress / 0.9f);
+
+            if (ao.progress == 0.9f)
+            {
+                ao.allowSceneActivation = true;                                         //cuando la carga llega al 90% permite activarla
+            }
+            yield return null;
+        }
+    }
+}
