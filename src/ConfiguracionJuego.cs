@@ -17,6 +17,7 @@ public class ConfiguracionJuego: MonoBehaviour
         if (configuracionjuego == null)
         {
             configuracionjuego = this;
+            cargar();
             DontDestroyOnLoad(this.gameObject);
         }
         else if (configuracionjuego != this)

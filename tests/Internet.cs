@@ -1,0 +1,92 @@
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// J1 y J4 con el servidor simulado en marcha en esta máquina, y J4 sin conexión.
+public class Internet : Partida
+{
+    static readonly byte[] Vision = { 1, 2, 3, 4, 5 };
+    ServidorSimulado servidor;
+    X509Certificate2 confiable;
+
+    /// <summary>El servidor sirve una carpeta temporal propia; su certificado es de confianza mientras dura la prueba.</summary>
+    void Conectar()
+    {
+        var sitios = Directory.CreateDirectory(Path.Combine(carpeta, "sitios")).FullName;
+        Directory.CreateDirectory(Path.Combine(sitios, "www.google.com"));
+        File.WriteAllText(Path.Combine(sitios, "www.google.com", "index.html"), "");
+        var medios = Directory.CreateDirectory(Path.Combine(sitios, "media.example", "simulador", "master")).FullName;
+        File.WriteAllBytes(Path.Combine(medios, "msgVision.mp3"), Vision);
+        servidor = new ServidorSimulado(sitios, Path.Combine(carpeta, "certificado.pem"));
+        UsarProxy(servidor.Puerto);
+        confiable = X509CertificateLoader.LoadCertificate(servidor.Certificado.RawData);
+        using var raices = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+        raices.Open(OpenFlags.ReadWrite);
+        raices.Add(confiable);
+    }
+
+    public override void Dispose()
+    {
+        if (servidor != null)
+        {
+            using var raices = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+            raices.Open(OpenFlags.ReadWrite);
+            raices.Remove(confiable);
+            servidor.Dispose();
+        }
+        base.Dispose();
+    }
+
+    [Fact]
+    public void ConConexionElComienzoDiceQuePuedeTardar()
+    {
+        Conectar();
+        Empezar("wait 0.02");
+        var texto = Objeto("textoIndicatorio").GetComponent<Text>();
+        Assert.Equal("Esto puede tardar un poco", texto.text);
+        Assert.Equal(Color.white, texto.color);
+    }
+
+    [Fact]
+    public void ConConexionLaNarracionSeDescargaSuenaYCallaLaMusicaHastaPararla()
+    {
+        Conectar();
+        IrAlMenu();
+        Jugar("MenuPrincipal.mas_entrar", "MenuPrincipal.mas_vision_entrar");
+        var menu = Componente<MenuPrincipal>();
+        menu.sonarVision();
+        Assert.Equal("Cargando", menu.textBtnSonarVision.text);
+        Jugar("wait 0.02");
+        Assert.True(menu.msgVision.isPlaying);
+        Assert.Equal(Vision, menu.msgVision.clip.bytes);
+        Assert.False(menu.musica.isPlaying);
+        Assert.True(Activo("btnPararVision") && !Activo("btnSonarVision"));
+        Assert.Equal("Escuchar", menu.textBtnSonarVision.text);
+        Jugar("MenuPrincipal.pararSonidoVision");
+        Assert.False(menu.msgVision.isPlaying);
+        Assert.True(menu.musica.isPlaying);
+        Assert.True(Activo("btnSonarVision") && !Activo("btnPararVision"));
+
+        // Sin el archivo en el servidor (404) el clip queda sin datos: no suena, pero la música se pausa igual.
+        Jugar("MenuPrincipal.sonarHimno");
+        Assert.False(menu.himno.isPlaying);
+        Assert.False(menu.musica.isPlaying);
+        Assert.Equal("Escuchar", menu.textBtnSonarHimno.text);
+    }
+
+    [Fact]
+    public void SinConexionLaNarracionMuestraElAvisoYSuBotonLoCierra()
+    {
+        IrAlMenu();
+        Jugar("MenuPrincipal.mas_entrar", "MenuPrincipal.mas_historia_entrar", "MenuPrincipal.SonarHistoria");
+        var menu = Componente<MenuPrincipal>();
+        Assert.True(Activo("pagNoConexion"));
+        Assert.Equal("Escuchar", menu.textBtnSonarHistoria.text);
+        Assert.False(menu.msgHistoria.isPlaying);
+        Assert.True(menu.musica.isPlaying);
+        Jugar("cerrarCuadroNoInternet.cerrarCuadro");
+        Assert.False(Activo("pagNoConexion"));
+    }
+}
