@@ -69,7 +69,6 @@ namespace UnityEngine
 {
     public interface IExposedPropertyTable
     {
-        void SetReferenceValue(PropertyName id, Object value);
         Object GetReferenceValue(PropertyName id, out bool idValid);
     }
 
@@ -99,7 +98,7 @@ namespace UnityEngine.Timeline
 
     public class TimelineAsset : PlayableAsset
     {
-        public enum MediaType { Animation, Audio, Texture, Video, Script, Hybrid, Group }
+        public enum MediaType { Script }
     }
 
     public class TimelineClip

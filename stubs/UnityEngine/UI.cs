@@ -62,7 +62,7 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-    public enum LightShadowResolution { FromQualitySettings = -1, Low, Medium, High, VeryHigh }
+    public enum LightShadowResolution { FromQualitySettings = -1, Low, Medium, High }
 }
 
 namespace UnityEngine.UI
