@@ -103,8 +103,8 @@ public static class Escenas
         var jugador = Nuevo<PlayerExample>("jugador");
         jugador.gameObject.AddComponent<Collider>();
         jugador.moveSpeed = 10;
-        jugador.joystick = Joystick(joystickDelJugador());
-        Joystick(otroJoystick());
+        jugador.joystick = PrepararJoystick(joystickDelJugador());
+        PrepararJoystick(otroJoystick());
         Nuevo<FixedButton>();
         Cablear(Nuevo<TeletransporteSalones>());
         Cablear(Nuevo<TeletransporteSalones2>());
@@ -123,7 +123,7 @@ public static class Escenas
     }
 
     /// <summary>Fondo y palanca propios, con el nombre del joystick delante: fondo de 200 en (150, 150).</summary>
-    static Joystick Joystick(Joystick joystick)
+    static Joystick PrepararJoystick(Joystick joystick)
     {
         Cablear(joystick, joystick.name + ".");
         joystick.background.position = new Vector3(150, 150, 0);
