@@ -143,29 +143,33 @@ public class Patio : Partida
         var luz = Objeto("Sol").GetComponent<Light>();
         Assert.Equal(LightShadows.None, luz.shadows);
         Assert.True(Activo("btnSombras4") && Activo("btnGraficosMedios"));
-        Jugar("Configurarjuego.seleccionarNivelSombras3", "Configurarjuego.seleccionarGraficosbajos", "slider sonido 0.3");
-        Assert.Equal((LightShadows.Soft, LightShadowResolution.High), (luz.shadows, luz.shadowResolution));
+        Jugar("Configurarjuego.seleccionarNivelSombras1", "Configurarjuego.seleccionarGraficosbajos", "slider sonido 0.3");
+        Assert.Equal((LightShadows.Hard, LightShadowResolution.Low), (luz.shadows, luz.shadowResolution));
         Assert.Equal(8, QualitySettings.GetQualityLevel());
         Assert.Equal(0.3f, AudioListener.volume);
-        Assert.True(Activo("btnSombras3") && !Activo("btnSombras4") && Activo("btnGraficosBajos") && !Activo("btnGraficosMedios"));
-        Assert.Contains("\"nivelSombras\":3", File.ReadAllText(Path.Combine(carpeta, "datos.dat")));
+        Assert.True(Activo("btnSombras1") && !Activo("btnSombras4") && Activo("btnGraficosBajos") && !Activo("btnGraficosMedios"));
+        Assert.Contains("\"nivelSombras\":1", File.ReadAllText(Path.Combine(carpeta, "datos.dat")));
 
         NuevaPartida();
         IrAlPatio();
         var ajustes = ConfiguracionJuego.configuracionjuego;
-        Assert.Equal((3, 8, 0.3f), (ajustes.nivelSombras, ajustes.nivelCalidad, ajustes.nivelVolumenGeneral));
+        Assert.Equal((1, 8, 0.3f), (ajustes.nivelSombras, ajustes.nivelCalidad, ajustes.nivelVolumenGeneral));
         Assert.Equal(0.3f, Objeto("sonido").GetComponent<Slider>().value);
-        Assert.Equal(LightShadows.Soft, Objeto("Sol").GetComponent<Light>().shadows);
-        Assert.True(Activo("btnSombras3") && !Activo("btnSombras4") && Activo("btnGraficosBajos"));
+        luz = Objeto("Sol").GetComponent<Light>();
+        Assert.Equal((LightShadows.Hard, LightShadowResolution.Low), (luz.shadows, luz.shadowResolution));
+        Assert.True(Activo("btnSombras1") && !Activo("btnSombras4") && Activo("btnGraficosBajos") && !Activo("btnGraficosMedios"));
     }
 
-    [Fact]
-    public void UnDatosDatMalFormadoDevuelveLosAjustesPorDefecto()
+    [Theory]
+    [InlineData("{\"nivelSombras\":2,")]
+    [InlineData(null)]
+    public void UnDatosDatMalFormadoOAusenteDevuelveLosAjustesPorDefecto(string contenido)
     {
         Empezar();
         var ajustes = ConfiguracionJuego.configuracionjuego;
         (ajustes.nivelSombras, ajustes.nivelCalidad, ajustes.nivelVolumenGeneral) = (2, 9, 0.5f);
-        File.WriteAllText(Path.Combine(carpeta, "datos.dat"), "{\"nivelSombras\":2,");
+        var archivo = Path.Combine(carpeta, "datos.dat");
+        if (contenido == null) File.Delete(archivo); else File.WriteAllText(archivo, contenido);
         ajustes.cargar();
         Assert.Equal((4, 7, 1f), (ajustes.nivelSombras, ajustes.nivelCalidad, ajustes.nivelVolumenGeneral));
     }
