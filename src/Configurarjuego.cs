@@ -129,7 +129,7 @@ public class Configurarjuego : MonoBehaviour
         btnGraficosBajos.gameObject.SetActive(false);
         btnGraficosMedios.gameObject.SetActive(false);
         btnGraficosAltos.gameObject.SetActive(true);
-        QualitySettings.SetQualityLevel(7, true);
+        QualitySettings.SetQualityLevel(9, true);
     }
     public void seleccionarGraficosmedios()
     {
@@ -139,6 +139,6 @@ public class Configurarjuego : MonoBehaviour
         btnGraficosBajos.gameObject.SetActive(false);
         btnGraficosMedios.gameObject.SetActive(true);
         btnGraficosAltos.gameObject.SetActive(false);
-        QualitySettings.SetQualityLevel(9, true);
+        QualitySettings.SetQualityLevel(7, true);
     }
 }

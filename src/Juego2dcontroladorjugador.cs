@@ -26,14 +26,14 @@ public class Juego2dcontroladorjugador : MonoBehaviour
 	{
 		// Obtenemos el valor de velocidad en el eje X del personaje
 		Vector3 velSlow = rb2d.velocity;
-		// velSlow is computed but never written back; velocity below comes only from input.
+		// velSlow is computed but never written back; horizontal velocity below comes only from input.
 		velSlow.x *= 0.75f;
 
 		// Obetenemos el valor del eje horizontal
 		h = CrossPlatformInputManager.GetAxis("Horizontal");
 		Debug.Log(h);
 		// Añadimos velocidad al personaje con respecto al eje horizontal
-		rb2d.velocity = new Vector2(h * 140f, 0);
+		rb2d.velocity = new Vector2(h * speed, rb2d.velocity.y);
 		// Between -0.1 and 0.1 the scale is left alone, so the character keeps facing its last
 		// direction.
 		if (h > 0.1f)

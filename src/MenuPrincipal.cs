@@ -16,8 +16,8 @@ public class MenuPrincipal : MonoBehaviour {
     /// </summary>
     public AudioSource source;
     /// <summary>
-    /// Panel shown when a play button is pressed while the connection check fails. Nothing in this
-    /// class hides it again.
+    /// Panel shown when a play button is pressed while the connection check fails, or when the
+    /// download fails. Nothing in this class hides it again.
     /// </summary>
     public Transform pagNoConexion;
     /// <summary>
@@ -446,9 +446,14 @@ public class MenuPrincipal : MonoBehaviour {
 
     /// <summary>
     /// Used by every "atras" navigation method, so leaving a section always silences every
-    /// narration. The last stop called leaves the background music running.
+    /// narration, and cancels any download still running. The last stop called leaves the
+    /// background music running.
     /// </summary>
     public void pararTodosLosSonidos() {
+        StopAllCoroutines(); // cancela las descargas en curso; sus botones vuelven a "Escuchar"
+        textBtnSonarHistoria.text = textBtnSonarMision.text = textBtnSonarHimno.text = "Escuchar";
+        textBtnSonarVision.text = textBtnSonarObjetivos.text = textBtnSonarResena.text = "Escuchar";
+        textBtnSonarBandera.text = textBtnSonarEscudo.text = textBtnSonarColores.text = "Escuchar";
         //Tambien para y restablece todos los botones de la seccion de simbolos
         pararSonidoHistoria();
         pararSonidoMision();
@@ -1058,19 +1063,22 @@ public class MenuPrincipal : MonoBehaviour {
 
     //Funciones para la carga de audios
     IEnumerator CargarAudioHimno() {
-        // GetComponent returns the first AudioSource on the same GameObject. The clip is assigned
-        // to that component, but himno is the one played, so they are expected to be the same
-        // component.
+        // GetComponent returns the first AudioSource on the same GameObject. Another request may
+        // overwrite source during the download, so the clip is assigned to himno, the one played.
         source = himno.GetComponent<AudioSource>();
         //Obtener el audio desde una URL (version web)
         using (WWW www = new WWW("https://media.example/simulador/master/HimnoColegio.mp3")) {
             // Yielding a WWW suspends the coroutine until the download finishes, whether it
             // succeeds or fails. The lines after it only run after that.
             yield return www;
+            // A failed request shows the no-connection panel, resets the label and keeps the music.
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarHimno.text = "Escuchar";
+                yield break;
+            }
 
-            // The clip comes from the finished response. If the request failed, the result is not
-            // checked before playing.
-            source.clip = www.GetAudioClip();
+            himno.clip = www.GetAudioClip();
             // Play starts the new clip from the beginning. If this section was already playing, it
             // restarts.
             himno.Play();
@@ -1092,8 +1100,13 @@ public class MenuPrincipal : MonoBehaviour {
         //Obtener el audio desde una URL (version web)
         using (WWW www = new WWW("https://media.example/simulador/master/msgBandera.mp3")) {
             yield return www;
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarBandera.text = "Escuchar";
+                yield break;
+            }
 
-            source.clip = www.GetAudioClip();
+            msgBandera.clip = www.GetAudioClip();
             msgBandera.Play();
             btnSonarBandera.gameObject.SetActive(false);
             btnPararBandera.gameObject.SetActive(true);
@@ -1109,8 +1122,13 @@ public class MenuPrincipal : MonoBehaviour {
         //Obtener el audio desde una URL (version web)
         using (WWW www = new WWW("https://media.example/simulador/master/msgObjetivos.mp3")) {
             yield return www;
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarObjetivos.text = "Escuchar";
+                yield break;
+            }
 
-            source.clip = www.GetAudioClip();
+            msgObjetivos.clip = www.GetAudioClip();
             msgObjetivos.Play();
             btnSonarObjetivos.gameObject.SetActive(false);
             btnPararObjetivos.gameObject.SetActive(true);
@@ -1126,8 +1144,13 @@ public class MenuPrincipal : MonoBehaviour {
         //Obtener el audio desde una URL (version web)
         using (WWW www = new WWW("https://media.example/simulador/master/msgMision.mp3")) {
             yield return www;
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarMision.text = "Escuchar";
+                yield break;
+            }
 
-            source.clip = www.GetAudioClip();
+            msgMision.clip = www.GetAudioClip();
             msgMision.Play();
             btnSonarMision.gameObject.SetActive(false);
             btnPararMision.gameObject.SetActive(true);
@@ -1143,8 +1166,13 @@ public class MenuPrincipal : MonoBehaviour {
         //Obtener el audio desde una URL (version web)
         using (WWW www = new WWW("https://media.example/simulador/master/msgVision.mp3")) {
             yield return www;
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarVision.text = "Escuchar";
+                yield break;
+            }
 
-            source.clip = www.GetAudioClip();
+            msgVision.clip = www.GetAudioClip();
             msgVision.Play();
             btnSonarVision.gameObject.SetActive(false);
             btnPararVision.gameObject.SetActive(true);
@@ -1162,8 +1190,13 @@ public class MenuPrincipal : MonoBehaviour {
         //Obtener el audio desde una URL (version web)
         using (WWW www = new WWW("https://media.example/simulador/master/msgResena.mp3")) {
             yield return www;
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarResena.text = "Escuchar";
+                yield break;
+            }
 
-            source.clip = www.GetAudioClip();
+            msgResena.clip = www.GetAudioClip();
             msgResena.Play();
             btnSonarResena.gameObject.SetActive(false);
             btnPararResena.gameObject.SetActive(true);
@@ -1179,8 +1212,13 @@ public class MenuPrincipal : MonoBehaviour {
         //Obtener el audio desde una URL (version web)
         using (WWW www = new WWW("https://media.example/simulador/master/msgHistoria.mp3")) {
             yield return www;
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarHistoria.text = "Escuchar";
+                yield break;
+            }
 
-            source.clip = www.GetAudioClip();
+            msgHistoria.clip = www.GetAudioClip();
             msgHistoria.Play();
             btnSonarHistoria.gameObject.SetActive(false);
             btnPararHistoria.gameObject.SetActive(true);
@@ -1197,8 +1235,13 @@ public class MenuPrincipal : MonoBehaviour {
         //Obtener el audio desde una URL (version web)
         using (WWW www = new WWW("https://media.example/simulador/master/msgColores.mp3")) {
             yield return www;
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarColores.text = "Escuchar";
+                yield break;
+            }
 
-            source.clip = www.GetAudioClip();
+            msgColores.clip = www.GetAudioClip();
             msgColores.Play();
             btnSonarColores.gameObject.SetActive(false);
             btnPararColores.gameObject.SetActive(true);
@@ -1216,8 +1259,13 @@ public class MenuPrincipal : MonoBehaviour {
             // Two narrations can play at once if a second one is requested before the first is
             // stopped. Nothing here stops the other sources.
             yield return www;
+            if (!string.IsNullOrEmpty(www.error)) {
+                pagNoConexion.gameObject.SetActive(true);
+                textBtnSonarEscudo.text = "Escuchar";
+                yield break;
+            }
 
-            source.clip = www.GetAudioClip();
+            msgEscudo.clip = www.GetAudioClip();
             msgEscudo.Play();
             btnSonarEscudo.gameObject.SetActive(false);
             btnPararEscudo.gameObject.SetActive(true);

@@ -9,7 +9,7 @@ public class PlayerExample : MonoBehaviour
     private void Update()
     {
         // Normalizing gives full moveSpeed for any nonzero tilt, however small.
-        Vector3 nextVelocity = (transform.right * joystick.Horizontal + transform.forward * joystick.Vertical).normalized;
+        Vector3 nextVelocity = (Vector3.right * joystick.Horizontal + Vector3.forward * joystick.Vertical).normalized;
         transform.Translate(nextVelocity * moveSpeed * Time.deltaTime);
     }
 }

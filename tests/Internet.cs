@@ -19,6 +19,7 @@ public class Internet : Partida
         File.WriteAllText(Path.Combine(sitios, "www.google.com", "index.html"), "");
         var medios = Directory.CreateDirectory(Path.Combine(sitios, "media.example", "simulador", "master")).FullName;
         File.WriteAllBytes(Path.Combine(medios, "msgVision.mp3"), Vision);
+        File.WriteAllBytes(Path.Combine(medios, "msgMision.mp3"), new byte[] { 9 });
         servidor = new ServidorSimulado(sitios, Path.Combine(carpeta, "certificado.pem"));
         UsarProxy(servidor.Puerto);
         confiable = X509CertificateLoader.LoadCertificate(servidor.Certificado.RawData);
@@ -58,8 +59,10 @@ public class Internet : Partida
         var menu = Componente<MenuPrincipal>();
         menu.sonarVision();
         Assert.Equal("Cargando", menu.textBtnSonarVision.text);
+        // Otra narración pedida antes de que acabe la descarga no se lleva el clip de la visión.
+        menu.SonarMision();
         Jugar("wait 0.02");
-        Assert.True(menu.msgVision.isPlaying);
+        Assert.True(menu.msgVision.isPlaying && menu.msgMision.isPlaying);
         Assert.Equal(Vision, menu.msgVision.clip.bytes);
         Assert.False(menu.musica.isPlaying);
         Assert.True(Activo("btnPararVision") && !Activo("btnSonarVision"));
@@ -69,11 +72,18 @@ public class Internet : Partida
         Assert.True(menu.musica.isPlaying);
         Assert.True(Activo("btnSonarVision") && !Activo("btnPararVision"));
 
-        // Sin el archivo en el servidor (404) el clip queda sin datos: no suena, pero la música se pausa igual.
+        // Sin el archivo en el servidor (404) no suena, se avisa y la música sigue.
         Jugar("MenuPrincipal.sonarHimno");
         Assert.False(menu.himno.isPlaying);
-        Assert.False(menu.musica.isPlaying);
+        Assert.True(menu.musica.isPlaying && Activo("pagNoConexion"));
         Assert.Equal("Escuchar", menu.textBtnSonarHimno.text);
+
+        // Volver mientras se descarga la cancela: no suena después ni deja el botón en "Cargando".
+        menu.sonarVision();
+        Jugar("MenuPrincipal.mas_vision_atras", "wait 0.02");
+        Assert.False(menu.msgVision.isPlaying);
+        Assert.True(menu.musica.isPlaying);
+        Assert.Equal("Escuchar", menu.textBtnSonarVision.text);
     }
 
     [Fact]

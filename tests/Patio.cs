@@ -24,6 +24,12 @@ public class Patio : Partida
         Jugar("up FixedJoystick 200 150", "wait 1");
         Cerca(new Vector3(10.4f, 0, 0), Objeto("jugador").transform.position);
         Assert.Equal(Vector2.zero, joystick.handle.anchoredPosition);
+        // Girado por el salón 12, camina hacia su propia derecha.
+        Jugar("TeletransporteSalonesBotones.irSalon12");
+        var jugador = Objeto("jugador").transform;
+        var salon = jugador.position;
+        Jugar("down FixedJoystick 200 150", "wait 1", "up FixedJoystick 200 150");
+        Cerca(salon + jugador.right * 10.4f, jugador.position);
 
         Jugar("down FixedButton 0 0");
         Assert.True(Componente<FixedButton>().Pressed);
@@ -143,6 +149,9 @@ public class Patio : Partida
         var luz = Objeto("Sol").GetComponent<Light>();
         Assert.Equal(LightShadows.None, luz.shadows);
         Assert.True(Activo("btnSombras4") && Activo("btnGraficosMedios"));
+        Assert.Equal(7, QualitySettings.GetQualityLevel());
+        Jugar("Configurarjuego.seleccionarGraficosaltos");
+        Assert.Equal(9, QualitySettings.GetQualityLevel());
         Jugar("Configurarjuego.seleccionarNivelSombras1", "Configurarjuego.seleccionarGraficosbajos", "slider sonido 0.3");
         Assert.Equal((LightShadows.Hard, LightShadowResolution.Low), (luz.shadows, luz.shadowResolution));
         Assert.Equal(8, QualitySettings.GetQualityLevel());
@@ -185,9 +194,10 @@ public class Patio : Partida
         Assert.Equal(-0.7155966f, jugador.transform.localScale.x);
         // La velocidad mueve al cuerpo desde el fotograma siguiente: 51 fotogramas.
         Cerca(new Vector3(-142.8f, 0, 0), jugador.transform.position);
-        // Por debajo de 0.1 el personaje sigue mirando hacia donde miraba.
+        // Por debajo de 0.1 el personaje sigue mirando hacia donde miraba; el eje no toca la velocidad vertical.
+        jugador.GetComponent<Rigidbody2D>().velocity = new Vector2(0, -3);
         Jugar("axis Horizontal 0.05");
-        Assert.Equal(new Vector2(7, 0), jugador.GetComponent<Rigidbody2D>().velocity);
+        Assert.Equal(new Vector2(7, -3), jugador.GetComponent<Rigidbody2D>().velocity);
         Assert.Equal(-0.7155966f, jugador.transform.localScale.x);
     }
 }

@@ -108,6 +108,8 @@ namespace UnityEngine
     {
         /// <summary>Runs the coroutine at once up to its first yield; the frame loop resumes it.</summary>
         public void StartCoroutine(System.Collections.IEnumerator routine) => Engine.StartCoroutine(this, routine);
+
+        public void StopAllCoroutines() => Engine.StopCoroutines(this);
     }
 
     public class ScriptableObject : Object
