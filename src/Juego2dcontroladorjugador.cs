@@ -24,11 +24,6 @@ public class Juego2dcontroladorjugador : MonoBehaviour
 
 	void FixedUpdate()
 	{
-		// Obtenemos el valor de velocidad en el eje X del personaje
-		Vector3 velSlow = rb2d.velocity;
-		// velSlow is computed but never written back; horizontal velocity below comes only from input.
-		velSlow.x *= 0.75f;
-
 		// Obetenemos el valor del eje horizontal
 		h = CrossPlatformInputManager.GetAxis("Horizontal");
 		Debug.Log(h);

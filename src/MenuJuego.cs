@@ -77,7 +77,6 @@ public class MenuJuego : MonoBehaviour
         ao.allowSceneActivation = false;
         while (!ao.isDone)
         {
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
             if (ao.progress == 0.9f)
             {
                 ao.allowSceneActivation = true;

@@ -1004,9 +1004,6 @@ public class MenuPrincipal : MonoBehaviour {
         // isDone only becomes true after activation is allowed and the scene has switched. Until
         // then, this loop polls once per frame.
         while (!ao.isDone) {
-            // Rescales Unity's 0–0.9 loading range to 0–1. For example, a raw progress of 0.45
-            // gives 0.5, and 0.9 gives 1. The value is computed but not displayed.
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
             // 0.9 is the value Unity reports when loading is complete but waiting for activation.
             // Setting the flag here lets the scene switch on a following frame.
             if (ao.progress == 0.9f) {
@@ -1023,7 +1020,6 @@ public class MenuPrincipal : MonoBehaviour {
         ao.allowSceneActivation = false;
 
         while (!ao.isDone) {
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
             if (ao.progress == 0.9f) {
                 ao.allowSceneActivation = true;
             }
@@ -1038,7 +1034,6 @@ public class MenuPrincipal : MonoBehaviour {
         ao.allowSceneActivation = false;
 
         while (!ao.isDone) {
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
             if (ao.progress == 0.9f) {
                 ao.allowSceneActivation = true;
             }
@@ -1053,7 +1048,6 @@ public class MenuPrincipal : MonoBehaviour {
         ao.allowSceneActivation = false;
 
         while (!ao.isDone) {
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
             if (ao.progress == 0.9f) {
                 ao.allowSceneActivation = true;
             }

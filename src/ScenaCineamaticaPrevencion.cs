@@ -32,7 +32,6 @@ public class ScenaCineamaticaPrevencion : MonoBehaviour
         ao.allowSceneActivation = false;
         while (!ao.isDone)
         {
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
 
             if (ao.progress == 0.9f)
             {

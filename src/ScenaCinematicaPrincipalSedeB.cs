@@ -38,8 +38,6 @@ public class ScenaCinematicaPrincipalSedeB : MonoBehaviour                      
         ao.allowSceneActivation = false;
         while (!ao.isDone)
         {
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
-
             //Loaded
             if (ao.progress == 0.9f)
             {

@@ -30,9 +30,6 @@ public class ScriptComienzoapp : MonoBehaviour
         ao.allowSceneActivation = false;
         while (!ao.isDone)
         {
-            //[0 - 0.9] >> [0 - 1]
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
-
             //Loaded
             if (ao.progress == 0.9f)
             {

@@ -18,9 +18,6 @@ public class prueba : MonoBehaviour
 
         while (!ao.isDone)
         {
-            //[0 - 0.9] >> [0 - 1]
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
-
             //Loaded
             if (ao.progress == 0.9f)
             {
