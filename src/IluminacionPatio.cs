@@ -22,11 +22,11 @@ public class IluminacionPatio : MonoBehaviour
     void Update()
     {
         float distanceThreshold = 100f;
-        float distance3 = 1000f;
+        float maxDistance = 1000f;
         Vector3 posicion1 = new Vector3(1020.934f, -214.5629f, 889.6901f);
         Vector3 posicion2 = new Vector3(1020.934f, -144.9806f, -903.6407f);
         float distance1 = Vector3.Distance(sol.position, posicion1);
-        if (distance1 > distanceThreshold && distance1 < distance3)
+        if (distance1 > distanceThreshold && distance1 < maxDistance)
         {
             foreach (var item in bombillos)
             {
@@ -37,7 +37,7 @@ public class IluminacionPatio : MonoBehaviour
 
         // This check runs after the switch-on check, so if both bands hold in one frame the lamps
         // end up off.
-        if (distance2 > distanceThreshold && distance2 < distance3)
+        if (distance2 > distanceThreshold && distance2 < maxDistance)
         {
             foreach (var item in bombillos)
             {
