@@ -8,8 +8,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// J15 y J16: la pista de Cinemachine y las matemáticas de la cámara. Los valores esperados están
-// calculados a mano.
+// La pista de Cinemachine y las matemáticas de la cámara. Los valores esperados están calculados a
+// mano.
 public class Camara
 {
     static void Cerca(Vector3 esperado, Vector3 real) =>

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J1 y J4 con el servidor simulado en marcha en esta máquina, y J4 sin conexión.
+// El comienzo y las narraciones con el servidor simulado en marcha en esta máquina, y sin conexión.
 public class Internet : Partida
 {
     static readonly byte[] Vision = { 1, 2, 3, 4, 5 };

@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// J1 a J6 y J14: el comienzo, el menú principal, sus escenas, las cinemáticas y el almacén.
+// El comienzo, el menú principal, sus escenas, las cinemáticas y el almacén.
 public class Menu : Partida
 {
     static readonly string[] Paneles =

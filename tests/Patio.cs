@@ -6,7 +6,7 @@ using UnityEngine.Rendering;
 using UnityEngine.UI;
 using Xunit;
 
-// J7 a J13: el recorrido del patio, sus menús y ajustes, y el juego 2D.
+// El recorrido del patio, sus menús y ajustes, y el juego 2D.
 public class Patio : Partida
 {
     [Fact]
